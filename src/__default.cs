@@ -29,9 +29,9 @@ namespace __default {
                 Tree left = ((Tree_Deux)source._D)._a0;
                 BigInteger key = ((Tree_Deux)source._D)._a1;
                 Tree right = ((Tree_Deux)source._D)._a2;
-                // A value equal to key goes left here, so in a one-key node an equal value is
-                // placed again rather than ignored.
-                if ((key) >= (i)) {
+                // Values below key go left and values above it go right. A value equal to key
+                // reaches the final branch, which returns t unchanged.
+                if ((key) > (i)) {
                     {
                         Tree tree;
                         tree = new Tree();
@@ -149,9 +149,9 @@ namespace __default {
                 Tree middle = ((Tree_Trois)source._D)._a2;
                 BigInteger high = ((Tree_Trois)source._D)._a3;
                 Tree right = ((Tree_Trois)source._D)._a4;
-                // In a two-key node, values below low go left, values from high upward go right,
-                // and values strictly between go to the middle. A value equal to low matches none
-                // of these tests and reaches the final branch, which returns t unchanged.
+                // In a two-key node, values below low go left, values above high go right, and
+                // values strictly between go to the middle. A value equal to low or high matches
+                // none of these tests and reaches the final branch, which returns t unchanged.
                 if ((i) < (low)) {
                     {
                         Tree tree;
@@ -203,7 +203,7 @@ namespace __default {
                             }
                         }
                     }
-                } else if ((high) <= (i)) {
+                } else if ((high) < (i)) {
                     {
                         Tree tree;
                         tree = new Tree();
