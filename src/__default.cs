@@ -37,10 +37,7 @@ namespace __default {
                         tree = new Tree();
                         bool same;
                         same = false;
-                        Tree outTree; bool outSame;
-                        insert2(left, i, out outTree, out outSame);
-                        tree = outTree;
-                        same = outSame;
+                        insert2(left, i, out tree, out same);
                         // The child absorbed the insert without pushing a key up, so it simply
                         // replaces the old left subtree.
                         if (same) {
@@ -90,10 +87,7 @@ namespace __default {
                         tree = new Tree();
                         bool same;
                         same = false;
-                        Tree outTree; bool outSame;
-                        insert2(right, i, out outTree, out outSame);
-                        tree = outTree;
-                        same = outSame;
+                        insert2(right, i, out tree, out same);
                         if (same) {
                             {
                                 ret = new Tree(new Tree_Deux(left, key, tree));
@@ -158,10 +152,7 @@ namespace __default {
                         tree = new Tree();
                         bool same;
                         same = false;
-                        Tree outTree; bool outSame;
-                        insert2(left, i, out outTree, out outSame);
-                        tree = outTree;
-                        same = outSame;
+                        insert2(left, i, out tree, out same);
                         if (same) {
                             {
                                 ret = new Tree(new Tree_Trois(tree, low, middle, high, right));
@@ -209,10 +200,7 @@ namespace __default {
                         tree = new Tree();
                         bool same;
                         same = false;
-                        Tree outTree; bool outSame;
-                        insert2(right, i, out outTree, out outSame);
-                        tree = outTree;
-                        same = outSame;
+                        insert2(right, i, out tree, out same);
                         if (same) {
                             {
                                 ret = new Tree(new Tree_Trois(left, low, middle, high, tree));
@@ -260,10 +248,7 @@ namespace __default {
                         tree = new Tree();
                         bool same;
                         same = false;
-                        Tree outTree; bool outSame;
-                        insert2(middle, i, out outTree, out outSame);
-                        tree = outTree;
-                        same = outSame;
+                        insert2(middle, i, out tree, out same);
                         if (same) {
                             {
                                 ret = new Tree(new Tree_Trois(left, low, tree, high, right));
