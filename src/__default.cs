@@ -312,18 +312,9 @@ namespace __default {
         /// Top-level insert. When insert2 reports not-same, the returned one-key node becomes the
         /// new root, which is how the tree gains a level. The flag has no further use here.
         /// </summary>
-        public static void insert(Tree t, BigInteger i, out Tree t_k)
+        public static void insert(Tree t, BigInteger i, out Tree ret)
         {
-            t_k = new Tree();
-            Tree k;
-            k = new Tree();
-            bool done;
-            done = false;
-            Tree outTree; bool outSame;
-            insert2(t, i, out outTree, out outSame);
-            k = outTree;
-            done = outSame;
-            t_k = k;
+            insert2(t, i, out ret, out _);
         }
         /// <summary>
         /// Inserts a fixed sequence into an empty tree and prints the tree after each step using
